@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using Business;
 using Business.SqlServer;
-using Business.Common.Security;
-using Business.Common.Validations;
 
 namespace Business.Object
 {

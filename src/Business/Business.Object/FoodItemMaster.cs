@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using Business.Common.Security;
-using Business.Common.Validations;
 using Business.SqlServer;
 
 namespace Business.Object
