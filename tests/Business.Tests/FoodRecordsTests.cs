@@ -28,6 +28,20 @@ namespace Business.Tests
             }
         }
 
+        // A save given a transaction writes in it, so its rollback takes the row away.
+        private static void SaveRolledBack(Action<IDbTransaction> save)
+        {
+            using (SqliteConnection connection = new SqliteConnection(DataServiceBase.ConnectionString))
+            {
+                connection.Open();
+                using (SqliteTransaction txn = connection.BeginTransaction())
+                {
+                    save(txn);
+                    txn.Rollback();
+                }
+            }
+        }
+
         public void Dispose()
         {
             SqliteConnection.ClearAllPools();
@@ -37,6 +51,7 @@ namespace Business.Tests
         [Fact]
         public void Units_AreInsertedUpdatedAndDeleted()
         {
+            SaveRolledBack(new FoodUnitMaster { unit_name = "Litre", ACTION = 1 }.Save);
             new FoodUnitMaster { unit_name = "Kilogram", short_name = "kg", ACTION = 1 }.Save();
             FoodUnitMaster unit = Assert.Single(FoodUnitMasterCollection.GetAll());
             Assert.Equal("kg", FoodUnitMaster.GetID(unit.unit_id).short_name);
@@ -54,6 +69,7 @@ namespace Business.Tests
         [Fact]
         public void Categories_AreInsertedUpdatedAndDeleted()
         {
+            SaveRolledBack(new FoodCatagoryMaster { FCAT_NAME = "Snacks", ACTION = 1 }.Save);
             new FoodCatagoryMaster { FCAT_NAME = "Lunch", Sc_id = 4, ACTION = 1 }.Save();
             FoodCatagoryMaster category = Assert.Single(FoodCatagoryMasterCollection.GetAll());
             Assert.Equal(4, FoodCatagoryMaster.GetByFoodCatagory_ID(category.FCAT_ID).Sc_id);
@@ -75,6 +91,7 @@ namespace Business.Tests
             new FoodCatagoryMaster { FCAT_NAME = "Lunch", ACTION = 1 }.Save();
             int unitId = FoodUnitMasterCollection.GetAll()[0].unit_id;
             int categoryId = FoodCatagoryMasterCollection.GetAll()[0].FCAT_ID;
+            SaveRolledBack(new FoodItemMaster { ItemName = "Tea", ACTION = 1 }.Save);
             new FoodItemMaster { ItemName = "Rice", UnitId = unitId, FCAT_Id = categoryId, Price = 12.5, ACTION = 1 }.Save();
             FoodItemMaster item = Assert.Single(FoodItemMasterCollection.GetAll());
             Assert.Equal(12.5, FoodItemMaster.GetByFoodItem_ID(item.ItemID).Price);
@@ -96,6 +113,7 @@ namespace Business.Tests
         [Fact]
         public void ConsumptionEntries_AreInsertedUpdatedAndDeleted()
         {
+            SaveRolledBack(new FoodConsumptionMaster { CoupanNo = "C-0", Action = 1 }.Save);
             new FoodConsumptionMaster { CoupanNo = "C-1", Item_id = 7, Qty = 2.5, Action = 1 }.Save();
             FoodConsumptionMaster entry = FoodConsumptionMaster.FoodConsumptionMaster_GetID(1);
             Assert.Equal("C-1", entry.CoupanNo);

@@ -59,7 +59,7 @@ namespace Business.Object
         public void Save(IDbTransaction txn)
 
         {
-            new FoodCatagoryMasterDataService().FoodCatagoryMaster_IUD(FCAT_ID, FCAT_NAME, Sc_id, ACTION);
+            new FoodCatagoryMasterDataService().FoodCatagoryMaster_IUD(FCAT_ID, FCAT_NAME, Sc_id, ACTION, txn);
 
         }
     }

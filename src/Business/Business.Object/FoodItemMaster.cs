@@ -76,7 +76,7 @@ namespace Business.Object
         public void Save(System.Data.IDbTransaction txn)
 
         {
-            new FoodItemMasterDataService().FoodItemMaster_IUD(ItemID, ItemName, UnitId, FCAT_Id, Price, ACTION);
+            new FoodItemMasterDataService().FoodItemMaster_IUD(ItemID, ItemName, UnitId, FCAT_Id, Price, ACTION, txn);
 
         }
     }

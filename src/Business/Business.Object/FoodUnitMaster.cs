@@ -55,7 +55,7 @@ namespace Business.Object
         public void Save(System.Data.IDbTransaction txn)
 
         {
-            new FoodUnitMasterService().unitmaster_IUD(unit_id, unit_name, short_name, ACTION);
+            new FoodUnitMasterService().unitmaster_IUD(unit_id, unit_name, short_name, ACTION, txn);
 
         }
 

@@ -34,23 +34,32 @@ namespace Business.SqlServer
             }
         }
 
-        protected static int ExecuteNonQuery(string sql, params object[] parameters)
+        // txn: the caller's transaction to write in, or null to write on a connection of its own
+        protected static int ExecuteNonQuery(IDbTransaction txn, string sql, params object[] parameters)
         {
-            using (DbConnection connection = Open())
-            using (DbCommand command = CreateCommand(connection, sql, parameters))
+            DbConnection connection = txn == null ? Open() : (DbConnection)txn.Connection;
+            try
             {
-                return command.ExecuteNonQuery();
+                using (DbCommand command = CreateCommand(connection, sql, parameters))
+                {
+                    command.Transaction = (DbTransaction)txn;
+                    return command.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                if (txn == null) connection.Dispose();
             }
         }
 
         // ACTION: 1 inserts, 2 updates, 3 deletes
-        protected static int ExecuteIUD(int ACTION, string insertSql, string updateSql, string deleteSql, params object[] parameters)
+        protected static int ExecuteIUD(int ACTION, IDbTransaction txn, string insertSql, string updateSql, string deleteSql, params object[] parameters)
         {
             switch (ACTION)
             {
-                case 1: return ExecuteNonQuery(insertSql, parameters);
-                case 2: return ExecuteNonQuery(updateSql, parameters);
-                case 3: return ExecuteNonQuery(deleteSql, parameters);
+                case 1: return ExecuteNonQuery(txn, insertSql, parameters);
+                case 2: return ExecuteNonQuery(txn, updateSql, parameters);
+                case 3: return ExecuteNonQuery(txn, deleteSql, parameters);
                 default: return 0;
             }
         }

@@ -15,9 +15,9 @@ namespace Business.SqlServer
             return ExecuteDataSet("SELECT FC_ID, CoupanNo, Item_id, Quantity FROM FoodConsumptionMaster ORDER BY FC_ID");
         }
 
-        public int FoodConsumptionMaster(int FC_ID, string CoupanNo, int Item_id, double Quantity, int Action)
+        public int FoodConsumptionMaster(int FC_ID, string CoupanNo, int Item_id, double Quantity, int Action, IDbTransaction txn = null)
         {
-            return ExecuteIUD(Action,
+            return ExecuteIUD(Action, txn,
                 "INSERT INTO FoodConsumptionMaster (CoupanNo, Item_id, Quantity) VALUES (@CoupanNo, @Item_id, @Quantity)",
                 "UPDATE FoodConsumptionMaster SET CoupanNo = @CoupanNo, Item_id = @Item_id, Quantity = @Quantity WHERE FC_ID = @FC_ID",
                 "DELETE FROM FoodConsumptionMaster WHERE FC_ID = @FC_ID",

@@ -21,9 +21,9 @@ namespace Business.SqlServer
                 + " LEFT JOIN FoodCatagoryMaster c ON c.FCAT_ID = i.FCAT_Id LEFT JOIN FoodUnitMaster u ON u.unitid = i.UnitId ORDER BY i.ItemID");
         }
 
-        public int FoodItemMaster_IUD(int ItemID, string ItemName, int UnitId, int FCAT_Id, double Price, int ACTION)
+        public int FoodItemMaster_IUD(int ItemID, string ItemName, int UnitId, int FCAT_Id, double Price, int ACTION, IDbTransaction txn = null)
         {
-            return ExecuteIUD(ACTION,
+            return ExecuteIUD(ACTION, txn,
                 "INSERT INTO FoodItemMaster (ItemName, UnitId, FCAT_Id, Price) VALUES (@ItemName, @UnitId, @FCAT_Id, @Price)",
                 "UPDATE FoodItemMaster SET ItemName = @ItemName, UnitId = @UnitId, FCAT_Id = @FCAT_Id, Price = @Price WHERE ItemID = @ItemID",
                 "DELETE FROM FoodItemMaster WHERE ItemID = @ItemID",

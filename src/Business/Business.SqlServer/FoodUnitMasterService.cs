@@ -15,9 +15,9 @@ namespace Business.SqlServer
             return ExecuteDataSet("SELECT unitid, unitname, shortname FROM FoodUnitMaster ORDER BY unitid");
         }
 
-        public int unitmaster_IUD(int unit_id, string unit_name, string short_name, int ACTION)
+        public int unitmaster_IUD(int unit_id, string unit_name, string short_name, int ACTION, IDbTransaction txn = null)
         {
-            return ExecuteIUD(ACTION,
+            return ExecuteIUD(ACTION, txn,
                 "INSERT INTO FoodUnitMaster (unitname, shortname) VALUES (@unitname, @shortname)",
                 "UPDATE FoodUnitMaster SET unitname = @unitname, shortname = @shortname WHERE unitid = @unitid",
                 "DELETE FROM FoodUnitMaster WHERE unitid = @unitid",
