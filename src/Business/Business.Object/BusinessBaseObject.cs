@@ -28,12 +28,12 @@ namespace Business.Object
 
         protected static int GetInt(DataRow row, string columnName)
         {
-            return Convert.ToInt32(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullInt);
+            return Convert.ToInt32(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullInt);
         }
 
         protected static DateTime GetDateTime(DataRow row, string columnName)
         {
-             return Convert.ToDateTime(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullDateTime);
+             return Convert.ToDateTime(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullDateTime);
         }
 
         protected static Decimal GetDecimal(DataRow row, string columnName)
@@ -54,7 +54,7 @@ namespace Business.Object
         }
         protected static Guid GetGuid(DataRow row, string columnName)
         {
-            return (Guid)(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullGuid);
+            return (Guid)(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullGuid);
         }
         protected static float GetFloat(DataRow row, string columnName) 
         {
@@ -62,15 +62,15 @@ namespace Business.Object
         }
         protected static long GetLong(DataRow row, string columnName)
         {
-            return (long)(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullLong);
+            return (long)(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullLong);
         }
         protected static char GetChar(DataRow row, string columnName)
         {
-            return (char)(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullChar);
+            return (char)(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullChar);
         }
         protected static byte[] GetByteArray(DataRow row, string columnName)
         {
-            return (byte[])(row[columnName] != System.DBNull.Value ? row[columnName] : (object)Constants.NullByteArray);
+            return (byte[])(row[columnName] != System.DBNull.Value ? row[columnName] : Constants.NullByteArray);
         }
     }
 }
