@@ -46,7 +46,7 @@ namespace Business.Object
         {
             FoodConsumptionMaster result = new FoodConsumptionMaster();
              
-            result.MapData(new FoodConsumptionMasterDataService().FoodConsumption_GetByFCAT_ID(FC_ID));
+            result.MapData(new FoodConsumptionMasterDataService().FoodConsumption_GetByFC_ID(FC_ID));
             return result;
         }
         public override bool MapData(System.Data.DataRow row)

@@ -5,7 +5,7 @@ namespace Business.SqlServer
 {
     public class FoodConsumptionMasterDataService : DataServiceBase
     {
-        public DataSet FoodConsumption_GetByFCAT_ID(int FC_ID)
+        public DataSet FoodConsumption_GetByFC_ID(int FC_ID)
         {
             return ExecuteDataSet("SELECT FC_ID, CoupanNo, Item_id, Quantity FROM FoodConsumptionMaster WHERE FC_ID = @FC_ID", "@FC_ID", FC_ID);
         }
