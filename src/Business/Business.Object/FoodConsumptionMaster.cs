@@ -65,7 +65,7 @@ namespace Business.Object
         public void Save(IDbTransaction txn)
 
         {
-            new FoodConsumptionMasterDataService().FoodConsumptionMaster(FC_ID,CoupanNo,Item_id,Qty,Action, txn);
+            new FoodConsumptionMasterDataService().FoodConsumptionMaster_IUD(FC_ID,CoupanNo,Item_id,Qty,Action, txn);
 
         }
 

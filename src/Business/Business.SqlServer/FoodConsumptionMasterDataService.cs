@@ -15,7 +15,7 @@ namespace Business.SqlServer
             return ExecuteDataSet("SELECT FC_ID, CoupanNo, Item_id, Quantity FROM FoodConsumptionMaster ORDER BY FC_ID");
         }
 
-        public int FoodConsumptionMaster(int FC_ID, string CoupanNo, int Item_id, double Quantity, int Action, IDbTransaction txn = null)
+        public int FoodConsumptionMaster_IUD(int FC_ID, string CoupanNo, int Item_id, double Quantity, int Action, IDbTransaction txn = null)
         {
             return ExecuteIUD(Action, txn,
                 "INSERT INTO FoodConsumptionMaster (CoupanNo, Item_id, Quantity) VALUES (@CoupanNo, @Item_id, @Quantity)",
